@@ -15,7 +15,7 @@ namespace SelveDex
         /// <summary>
         /// Every endpoint in this class is this base with a path appended.
         /// </summary>
-        public const string SERVER_HOST = "https://www.eventhost.example/app";
+        public static readonly string SERVER_HOST = System.Configuration.ConfigurationManager.AppSettings["ServerHost"] ?? "https://www.eventhost.example/app";
 
 
         /// <summary>

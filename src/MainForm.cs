@@ -40,6 +40,7 @@ namespace SelveDex
         private ToastForm mToastForm;
         private MessageForm mMessageForm;
         private Control mCurMaxVideoPanel;
+        private RegisteredWaitHandle mProgramStartedWait;
 
         //当前位置
         private Point mFormLocation;
@@ -66,7 +67,7 @@ namespace SelveDex
             mTRTCCloud.setLogCallback(this);
             mTRTCCloud.setConsoleEnabled(true);//默认开启Log
             mTRTCCloud.setLogLevel(TRTCLogLevel.TRTCLogLevelVerbose);//默认全部输出
-            ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, OnProgramStarted, null, -1, false);
+            mProgramStartedWait = ThreadPool.RegisterWaitForSingleObject(Program.ProgramStarted, OnProgramStarted, null, -1, false);
 
             mUserId = DataManager.GetInstance().userId;
             mRoomId = DataManager.GetInstance().roomId;
@@ -148,6 +149,7 @@ namespace SelveDex
 
         private void OnDisposed(object sender, EventArgs e)
         {
+            mProgramStartedWait.Unregister(null);
             if (this.mTRTCCloud != null)
             {
                 this.mTRTCCloud.removeCallback(this);
@@ -762,7 +764,7 @@ namespace SelveDex
                                     originY = (int)(outputHeight / 2);
                                 }
                                 int rightRange = 427 + originX;
-                                int bottomRange = outputHeight / 2 + originY;
+                                int bottomRange = outputHeight / 3 + originY;
 
                                 mixUsers[index].roomId = null;
                                 mixUsers[index].userId = meta.userId;
@@ -1175,7 +1177,7 @@ namespace SelveDex
                                     originY = (int)(outputHeight / 2);
                                 }
                                 int rightRange = 427 + originX;
-                                int bottomRange = outputHeight / 2 + originY;
+                                int bottomRange = outputHeight / 3 + originY;
 
                                 mixUsers[index].roomId = null;
                                 mixUsers[index].userId = meta.userId;

@@ -131,7 +131,7 @@ namespace SelveDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(67)))), ((int)(((byte)(87)))));
-            this.ClientSize = new System.Drawing.Size(380, 280);
+            this.ClientSize = new System.Drawing.Size(380, 250);
             this.Controls.Add(this.beautyCheckBox);
             this.Controls.Add(this.styleLabel);
             this.Controls.Add(this.styleComboBox);

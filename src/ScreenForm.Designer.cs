@@ -69,7 +69,7 @@ namespace SelveDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(67)))), ((int)(((byte)(87)))));
-            this.ClientSize = new System.Drawing.Size(380, 260);
+            this.ClientSize = new System.Drawing.Size(380, 245);
             this.Controls.Add(this.sourceLabel);
             this.Controls.Add(this.sourceListBox);
             this.Controls.Add(this.systemAudioCheckBox);

@@ -202,7 +202,7 @@ namespace SelveDex
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(62)))), ((int)(((byte)(67)))), ((int)(((byte)(87)))));
-            this.ClientSize = new System.Drawing.Size(380, 320);
+            this.ClientSize = new System.Drawing.Size(380, 275);
             this.Controls.Add(this.cameraLabel);
             this.Controls.Add(this.cameraComboBox);
             this.Controls.Add(this.resolutionLabel);

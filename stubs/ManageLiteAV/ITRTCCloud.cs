@@ -60,7 +60,6 @@ namespace ManageLiteAV
         public bool MicTesting;
         public bool SpeakerTesting;
         public TRTCScreenCaptureSourceInfo CaptureSource;
-        public RECT CaptureRect;
         public bool ScreenCapturing;
         public bool SystemAudioLoopback;
 
@@ -343,7 +342,6 @@ namespace ManageLiteAV
         public void selectScreenCaptureTarget(ref TRTCScreenCaptureSourceInfo source, ref RECT captureRect, bool captureMouse, bool highlightWindow)
         {
             CaptureSource = source;
-            CaptureRect = captureRect;
         }
 
         // Starting raises onScreenCaptureStarted, then the statistics of the local sub stream at
@@ -390,17 +388,10 @@ namespace ManageLiteAV
             mName = name ?? "";
         }
 
-        public string getDevicePID()
-        {
-            return mName;
-        }
-
         public string getDeviceName()
         {
             return mName;
         }
-
-        public void release() { }
     }
 
     public class ITRTCDeviceCollection

@@ -25,7 +25,7 @@ namespace SelveDex
             for (uint i = 0; i < sources.getCount(); i++)
             {
                 mSources.Add(sources.getSourceInfo(i));
-                sourceListBox.Items.Add(sources.getSourceInfo(i).sourceName);
+                sourceListBox.Items.Add(mSources[(int)i].sourceName);
             }
             sources.release();
             if (mSources.Count > 0)

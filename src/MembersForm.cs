@@ -43,7 +43,10 @@ namespace SelveDex
             if (userId == null)
                 return;
             if (userId.Equals(mMainForm.GetLocalUser()))
+            {
                 mMainForm.StartMix(userId);
+                UpdateInfo();
+            }
             else
                 SendCustomCmdMsg(1, userId);
         }
@@ -51,8 +54,10 @@ namespace SelveDex
         private void OnOverButtonClick(object sender, EventArgs e)
         {
             string userId = GetSelectedUserId();
-            if (userId != null)
-                mMainForm.OverMix(userId);
+            if (userId == null)
+                return;
+            mMainForm.OverMix(userId);
+            UpdateInfo();
         }
 
         private void OnMuteButtonClick(object sender, EventArgs e)

@@ -86,7 +86,8 @@ namespace SelveDex.Tests
                     // Inviting oneself puts oneself on stage at once.
                     list.Items[0].Selected = true;
                     Ui.Click(form, "inviteButton");
-                    Assert.True(mainForm.GetMembers()[0].isMix);
+                    Assert.Equal("是", list.Items[0].SubItems[4].Text);
+                    Assert.True(list.Items[0].Selected);
                     form.Close();
                 });
                 Ui.Click(mainForm, "membersButton");
@@ -107,8 +108,12 @@ namespace SelveDex.Tests
 
                 Ui.Answer(form =>
                 {
-                    Ui.Find<ListView>(form, "membersListView").Items[1].Selected = true;
+                    ListView list = Ui.Find<ListView>(form, "membersListView");
+                    Assert.Equal("是", list.Items[1].SubItems[4].Text);
+                    list.Items[1].Selected = true;
                     Ui.Click(form, "overButton");
+                    Assert.Equal("否", list.Items[1].SubItems[4].Text);
+                    Assert.True(list.Items[1].Selected);
                     form.Close();
                 });
                 Ui.Click(mainForm, "membersButton");

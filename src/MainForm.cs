@@ -1971,46 +1971,58 @@ namespace SelveDex
         public void onConnectionLost()
         {
             Log.I(string.Format("onConnectionLost"));
-            if (mMessageForm == null)
-            {
-                mMessageForm = new MessageForm();
-            }
-            mMessageForm.setText("网络异常，连接已断开", 0);
-            mMessageForm.setCancelBtn(false);
-            if (!mMessageForm.Visible)
-            {
-                mMessageForm.ShowDialog();
-            }
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new Action(() =>
+                {
+                    if (mMessageForm == null)
+                    {
+                        mMessageForm = new MessageForm();
+                    }
+                    mMessageForm.setText("网络异常，连接已断开", 0);
+                    mMessageForm.setCancelBtn(false);
+                    if (!mMessageForm.Visible)
+                    {
+                        mMessageForm.ShowDialog();
+                    }
+                }));
         }
 
         public void onTryToReconnect()
         {
             Log.I(string.Format("onTryToReconnect"));
-            if (mMessageForm == null)
-            {
-                mMessageForm = new MessageForm();
-            }
-            mMessageForm.setText("尝试重进房...", 0);
-            mMessageForm.setCancelBtn(false);
-            if (!mMessageForm.Visible)
-            {
-                mMessageForm.ShowDialog();
-            }
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new Action(() =>
+                {
+                    if (mMessageForm == null)
+                    {
+                        mMessageForm = new MessageForm();
+                    }
+                    mMessageForm.setText("尝试重进房...", 0);
+                    mMessageForm.setCancelBtn(false);
+                    if (!mMessageForm.Visible)
+                    {
+                        mMessageForm.ShowDialog();
+                    }
+                }));
         }
 
         public void onConnectionRecovery()
         {
             Log.I(string.Format("onConnectionRecovery"));
-            if (mMessageForm == null)
-            {
-                mMessageForm = new MessageForm();
-            }
-            mMessageForm.setText("网络恢复，重进房成功", 3000);
-            mMessageForm.setCancelBtn(false);
-            if (!mMessageForm.Visible)
-            {
-                mMessageForm.ShowDialog();
-            }
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new Action(() =>
+                {
+                    if (mMessageForm == null)
+                    {
+                        mMessageForm = new MessageForm();
+                    }
+                    mMessageForm.setText("网络恢复，重进房成功", 3000);
+                    mMessageForm.setCancelBtn(false);
+                    if (!mMessageForm.Visible)
+                    {
+                        mMessageForm.ShowDialog();
+                    }
+                }));
         }
 
         //SDK 测速结果回调
@@ -2108,175 +2120,179 @@ namespace SelveDex
         /// <param name="msg">消息的内容</param>
         /// <param name="msgSize">消息的长度</param>
         public void onRecvCustomCmdMsg(string userId, int cmdID, uint seq, byte[] msg, uint msgSize) {
-            string info = System.Text.Encoding.Default.GetString(msg);
-            switch (cmdID)
-            {
-                case 0:
-                    break;
-                case 1:
-                    if (info.Equals(mUserId) && (mLocalUser.userRole.Equals("嘉宾") || mLocalUser.userRole.Equals("主持人助手")))
+            if (this.IsHandleCreated)
+                this.BeginInvoke(new Action(() =>
+                {
+                    string info = System.Text.Encoding.Default.GetString(msg);
+                    switch (cmdID)
                     {
-                        DialogResult dr = MessageBox.Show("主持人邀请您进行线上演讲，是否接受？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                        if (dr == DialogResult.Yes)
-                        {
-                            overLiveButton.Visible = true;
-                            SendAcceptInvitationMsg();
-                        }
-                    }
-                    if (info.Equals(mUserId) && mLocalUser.userRole.Equals("主持人"))
-                    {
-                        foreach (UserVideoMeta meta in mMixStreamVideoMeta) {
-                            if (meta.userId.Equals(info))
+                        case 0:
+                            break;
+                        case 1:
+                            if (info.Equals(mUserId) && (mLocalUser.userRole.Equals("嘉宾") || mLocalUser.userRole.Equals("主持人助手")))
                             {
-                                meta.mix = true;
+                                DialogResult dr = MessageBox.Show("主持人邀请您进行线上演讲，是否接受？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                                if (dr == DialogResult.Yes)
+                                {
+                                    overLiveButton.Visible = true;
+                                    SendAcceptInvitationMsg();
+                                }
                             }
-                        }
-                        foreach (MemberInfo member in mMembers)
-                        {
-                            if (member.userId.Equals(info))
+                            if (info.Equals(mUserId) && mLocalUser.userRole.Equals("主持人"))
                             {
-                                member.isMix = true;
+                                foreach (UserVideoMeta meta in mMixStreamVideoMeta) {
+                                    if (meta.userId.Equals(info))
+                                    {
+                                        meta.mix = true;
+                                    }
+                                }
+                                foreach (MemberInfo member in mMembers)
+                                {
+                                    if (member.userId.Equals(info))
+                                    {
+                                        member.isMix = true;
+                                    }
+                                }
+                                NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, info, true);
+                                UpdateMixTranCodeInfo();
+                                mMembersForm.UpdateInfo();
+                                SendAcceptInvitationMsg();
                             }
-                        }
-                        NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, info, true);
-                        UpdateMixTranCodeInfo();
-                        mMembersForm.UpdateInfo();
-                        SendAcceptInvitationMsg();
-                    }
-                    break;
-                case 2:
+                            break;
+                        case 2:
 
-                    if (mLocalUser.userRole.Equals("主持人"))
-                    {
-                        //收到嘉宾同意上台消息
-                        String newManId = System.Text.Encoding.Default.GetString(msg);
-                        foreach (UserVideoMeta meta in mMixStreamVideoMeta)
-                        {
-                            if (meta.userId.Equals(newManId))
+                            if (mLocalUser.userRole.Equals("主持人"))
                             {
-                                meta.mix = true;
+                                //收到嘉宾同意上台消息
+                                String newManId = System.Text.Encoding.Default.GetString(msg);
+                                foreach (UserVideoMeta meta in mMixStreamVideoMeta)
+                                {
+                                    if (meta.userId.Equals(newManId))
+                                    {
+                                        meta.mix = true;
+                                    }
+                                }
+                                foreach (MemberInfo member in mMembers)
+                                {
+                                    if (member.userId.Equals(newManId))
+                                    {
+                                        member.isMix = true;
+                                    }
+                                }
+                                NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, newManId, true);
+                                UpdateMixTranCodeInfo();
+                                mMembersForm.UpdateInfo();
                             }
-                        }
-                        foreach (MemberInfo member in mMembers)
-                        {
-                            if (member.userId.Equals(newManId))
+                            if (mLocalUser.userRole.Equals("主持人助手"))
                             {
-                                member.isMix = true;
+                                //收到嘉宾同意上台消息
+                                String newManId = System.Text.Encoding.Default.GetString(msg);
+                                foreach (UserVideoMeta meta in mMixStreamVideoMeta)
+                                {
+                                    if (meta.userId.Equals(newManId))
+                                    {
+                                        meta.mix = true;
+                                    }
+                                }
+                                foreach (MemberInfo member in mMembers)
+                                {
+                                    if (member.userId.Equals(newManId))
+                                    {
+                                        member.isMix = true;
+                                    }
+                                }
+                                mMembersForm.UpdateInfo();
                             }
-                        }
-                        NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, newManId, true);
-                        UpdateMixTranCodeInfo();
-                        mMembersForm.UpdateInfo();
-                    }
-                    if (mLocalUser.userRole.Equals("主持人助手"))
-                    {
-                        //收到嘉宾同意上台消息
-                        String newManId = System.Text.Encoding.Default.GetString(msg);
-                        foreach (UserVideoMeta meta in mMixStreamVideoMeta)
-                        {
-                            if (meta.userId.Equals(newManId))
-                            {
-                                meta.mix = true;
-                            }
-                        }
-                        foreach (MemberInfo member in mMembers)
-                        {
-                            if (member.userId.Equals(newManId))
-                            {
-                                member.isMix = true;
-                            }
-                        }
-                        mMembersForm.UpdateInfo();
-                    }
-                    break;
-                case 3:
+                            break;
+                        case 3:
 
-                    if (mLocalUser.userRole.Equals("主持人"))
-                    {
-                        //收到结束直播消息
-                        Console.WriteLine("=======收到结束信息=========");
-                        String overManId = System.Text.Encoding.Default.GetString(msg);
+                            if (mLocalUser.userRole.Equals("主持人"))
+                            {
+                                //收到结束直播消息
+                                Console.WriteLine("=======收到结束信息=========");
+                                String overManId = System.Text.Encoding.Default.GetString(msg);
 
-                        foreach (UserVideoMeta meta in mMixStreamVideoMeta)
-                        {
-                            if (meta.userId.Equals(overManId))
-                            {
-                                meta.mix = false;
+                                foreach (UserVideoMeta meta in mMixStreamVideoMeta)
+                                {
+                                    if (meta.userId.Equals(overManId))
+                                    {
+                                        meta.mix = false;
+                                    }
+                                }
+                                foreach (MemberInfo member in mMembers)
+                                {
+                                    if (member.userId.Equals(overManId))
+                                    {
+                                        member.isMix = false;
+                                    }
+                                }
+                                NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, overManId, false);
+                                UpdateMixTranCodeInfo();
+                                mMembersForm.UpdateInfo();
                             }
-                        }
-                        foreach (MemberInfo member in mMembers)
-                        {
-                            if (member.userId.Equals(overManId))
+                            if (mLocalUser.userRole.Equals("主持人助手"))
                             {
-                                member.isMix = false;
+                                //收到结束直播消息
+                                Console.WriteLine("=======收到结束信息=========");
+                                String overManId = System.Text.Encoding.Default.GetString(msg);
+                                foreach (UserVideoMeta meta in mMixStreamVideoMeta)
+                                {
+                                    if (meta.userId.Equals(overManId))
+                                    {
+                                        meta.mix = false; 
+                                    }
+                                }
+                                foreach (MemberInfo member in mMembers)
+                                {
+                                    if (member.userId.Equals(overManId))
+                                    {
+                                        member.isMix = false;
+                                    }
+                                }
+                                mMembersForm.UpdateInfo();
+                                if(overManId.Equals(mUserId))
+                                {
+                                    mTRTCCloud.stopScreenCapture();
+                                    overLiveButton.Visible = false;
+                                }
                             }
-                        }
-                        NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, overManId, false);
-                        UpdateMixTranCodeInfo();
-                        mMembersForm.UpdateInfo();
-                    }
-                    if (mLocalUser.userRole.Equals("主持人助手"))
-                    {
-                        //收到结束直播消息
-                        Console.WriteLine("=======收到结束信息=========");
-                        String overManId = System.Text.Encoding.Default.GetString(msg);
-                        foreach (UserVideoMeta meta in mMixStreamVideoMeta)
-                        {
-                            if (meta.userId.Equals(overManId))
+                            else
                             {
-                                meta.mix = false; 
+                                String overManId = System.Text.Encoding.Default.GetString(msg);
+                                if (overManId.Equals(mUserId))
+                                {
+                                    NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, overManId, false);
+                                    mTRTCCloud.stopScreenCapture();
+                                    overLiveButton.Visible = false;
+                                }
                             }
-                        }
-                        foreach (MemberInfo member in mMembers)
-                        {
-                            if (member.userId.Equals(overManId))
-                            {
-                                member.isMix = false;
-                            }
-                        }
-                        mMembersForm.UpdateInfo();
-                        if(overManId.Equals(mUserId))
-                        {
-                            mTRTCCloud.stopScreenCapture();
-                            overLiveButton.Visible = false;
-                        }
-                    }
-                    else
-                    {
-                        String overManId = System.Text.Encoding.Default.GetString(msg);
-                        if (overManId.Equals(mUserId))
-                        {
-                            NorbevoServices.GetInstance().UpdateLiveGuest(mRoomId, overManId, false);
-                            mTRTCCloud.stopScreenCapture();
-                            overLiveButton.Visible = false;
-                        }
-                    }
-                    break;
-                //禁言
-                case 4:
-                    //收到禁言信息
-                    String banMicId = System.Text.Encoding.Default.GetString(msg);
+                            break;
+                        //禁言
+                        case 4:
+                            //收到禁言信息
+                            String banMicId = System.Text.Encoding.Default.GetString(msg);
 
-                    if (banMicId.Equals(mUserId))
-                    {
-                        IsMicOn = false;
-                        micButton.Image = global::SelveDex.Properties.Resources.btn_mic_off;
-                        mTRTCCloud.muteLocalAudio(true);
-                    }
-                    break;
-                //取消禁言
-                case 5:
-                    //收到取消禁言信息
-                    String unBanMicId = System.Text.Encoding.Default.GetString(msg);
+                            if (banMicId.Equals(mUserId))
+                            {
+                                IsMicOn = false;
+                                micButton.Image = global::SelveDex.Properties.Resources.btn_mic_off;
+                                mTRTCCloud.muteLocalAudio(true);
+                            }
+                            break;
+                        //取消禁言
+                        case 5:
+                            //收到取消禁言信息
+                            String unBanMicId = System.Text.Encoding.Default.GetString(msg);
 
-                    if (unBanMicId.Equals(mUserId))
-                    {
-                        IsMicOn = true;
-                        micButton.Image = global::SelveDex.Properties.Resources.btn_mic_on;
-                        mTRTCCloud.muteLocalAudio(false);
+                            if (unBanMicId.Equals(mUserId))
+                            {
+                                IsMicOn = true;
+                                micButton.Image = global::SelveDex.Properties.Resources.btn_mic_on;
+                                mTRTCCloud.muteLocalAudio(false);
+                            }
+                            break;
                     }
-                    break;
-            }
+                }));
         }
 
         private void SendAcceptInvitationMsg()

@@ -44,14 +44,23 @@ namespace SelveDex.Tests
             Ui.Run(() =>
             {
                 MainForm mainForm = Ui.Meeting("lisi");
-                Ui.Answer(DialogResult.OK);
-                mainForm.onConnectionLost();
-                Ui.Answer(DialogResult.OK);
-                mainForm.onTryToReconnect();
-                Stopwatch watch = Stopwatch.StartNew();
-                mainForm.onConnectionRecovery();
+                MessageForm messageForm = null;
+                Stopwatch watch = new Stopwatch();
+                // One box, open while the SDK goes on calling back, follows its messages.
+                Ui.Answer(form =>
+                {
+                    messageForm = (MessageForm)form;
+                    Label label = Ui.Find<Label>(form, "messageLabel");
+                    Ui.OnSdkThread(mainForm.onTryToReconnect);
+                    Assert.True(Ui.Until(() => label.Text == "尝试重进房..."));
+                    Ui.OnSdkThread(mainForm.onConnectionRecovery);
+                    watch.Start();
+                    Assert.True(Ui.Until(() => label.Text == "网络恢复，重进房成功"));
+                });
+                Ui.OnSdkThread(mainForm.onConnectionLost);
+                Assert.True(Ui.Until(() => messageForm != null && !messageForm.Visible, 9000));
                 Assert.InRange(watch.ElapsedMilliseconds, 2900, 9000);
-                Assert.Equal(new[] { "网络异常，连接已断开", "尝试重进房...", "网络恢复，重进房成功" }, Ui.Shown);
+                Assert.Equal(new[] { "网络异常，连接已断开" }, Ui.Shown);
             });
         }
     }

@@ -13,7 +13,8 @@ namespace SelveDex.Tests
         private static void Receive(MainForm mainForm, int cmdId, string userId)
         {
             byte[] msg = Encoding.Default.GetBytes(userId);
-            mainForm.onRecvCustomCmdMsg("10001", cmdId, 0, msg, (uint)msg.Length);
+            Ui.OnSdkThread(() => mainForm.onRecvCustomCmdMsg("10001", cmdId, 0, msg, (uint)msg.Length));
+            Application.DoEvents();
         }
 
         private static KeyValuePair<uint, string> Sent(uint cmdId, string userId)

@@ -31,6 +31,8 @@ namespace SelveDex.Tests
         {
             Server = new EventServer.Server(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.json"));
             Server.Start(new Uri(ConfigurationManager.AppSettings["ServerHost"]).Port);
+            // As under a debugger: a control touched off its own thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
             // The handle as the program's first start makes it.
             Program.ProgramStarted = new EventWaitHandle(false, EventResetMode.AutoReset, "SelveDex_ProgramStarted");
             ManualResetEvent ready = new ManualResetEvent(false);
@@ -76,6 +78,28 @@ namespace SelveDex.Tests
                     ExceptionDispatchInfo.Capture(failure).Throw();
                 }
             }));
+        }
+
+        // Calls the program back on a thread of its own, as the SDK does; the call must return at once.
+        public static void OnSdkThread(Action call)
+        {
+            Exception failure = null;
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    call();
+                }
+                catch (Exception e)
+                {
+                    failure = e;
+                }
+            }) { IsBackground = true };
+            thread.Start();
+            if (!thread.Join(2000))
+                throw new TimeoutException("The SDK's thread is kept waiting.");
+            if (failure != null)
+                ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         // The next modal box is answered with this result, or handed to this action, which closes it.

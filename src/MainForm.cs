@@ -387,6 +387,7 @@ namespace SelveDex
                 if (!String.IsNullOrEmpty(mCurCameraDevice) && cameraDevicesList.getCount() == 0)
                 {
                     mCurCameraDevice = "";
+                    cameraDevicesList.release();
                     return;
                 }
             }
@@ -406,7 +407,7 @@ namespace SelveDex
                 if (cameraDevicesList.getCount() != 0)
                 {
                     mTRTCCloud.setCurrentCameraDevice(cameraDevicesList.getDevicePID(0));
-                    mTRTCCloud.startLocalPreview(IntPtr.Zero);
+                    mTRTCCloud.startLocalPreview(mCameraVideoHandle);
                     mCurCameraDevice = cameraDevicesList.getDeviceName(0);
                 }
             }
@@ -433,6 +434,7 @@ namespace SelveDex
                 if (!String.IsNullOrEmpty(mCurMicDevice) && micDevicesList.getCount() == 0)
                 {
                     mCurMicDevice = "";
+                    micDevicesList.release();
                     return;
                 }
             }
@@ -478,6 +480,7 @@ namespace SelveDex
                 if (!String.IsNullOrEmpty(mCurSpeakerDevice) && speakerDeviceCollection.getCount() == 0)
                 {
                     mCurSpeakerDevice = "";
+                    speakerDeviceCollection.release();
                     return;
                 }
             }
@@ -994,6 +997,13 @@ namespace SelveDex
                                     originX = (int)(outputWidth / 4 * 3);
                                     originY = 450;
                                 }
+                                //四行：前三行上移，第四行在下
+                                originY -= 90;
+                                if (count > 12)
+                                {
+                                    originX = (int)(outputWidth / 4 * (count - 13));
+                                    originY = (int)(outputHeight / 4 * 3);
+                                }
                                 int rightRange = outputWidth / 4 + originX;
                                 int bottomRange = outputHeight / 4 + originY;
 
@@ -1407,6 +1417,13 @@ namespace SelveDex
                                     originX = (int)(outputWidth / 4 * 3);
                                     originY = 450;
                                 }
+                                //四行：前三行上移，第四行在下
+                                originY -= 90;
+                                if (count > 12)
+                                {
+                                    originX = (int)(outputWidth / 4 * (count - 13));
+                                    originY = (int)(outputHeight / 4 * 3);
+                                }
                                 int rightRange = outputWidth / 4 + originX;
                                 int bottomRange = outputHeight / 4 + originY;
 
@@ -1735,7 +1752,9 @@ namespace SelveDex
                     {
                         if (userId.Equals(control.Name))
                         {
+                            mTRTCCloud.stopRemoteView(userId);
                             membersFlowLayoutPanel.Controls.Remove(control);
+                            control.Dispose();
                             break;
                         }
                     }

@@ -41,8 +41,7 @@ namespace SelveDex
         public String GenTestUserSig(String userId)
         {
             //从服务器获取签名
-            string userSig = NorbevoServices.GetInstance().GetUserSig(userId);
-            return userSig;
+            return NorbevoServices.GetInstance().GetUserSig(userId);
         }
     }
 }

@@ -68,8 +68,7 @@ namespace SelveDex
                 // server's Errmsg.
                 if (httpResult.Errcode == 0)
                 {
-                    UserInfo userInfo = httpResult.Result;
-                    return userInfo;
+                    return httpResult.Result;
                 }
                 else
                 {
@@ -80,7 +79,7 @@ namespace SelveDex
                     return null;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -103,8 +102,7 @@ namespace SelveDex
 
                 if (httpResult.Errcode == 0)
                 {
-                    List<EventInfo> eventInfoList = httpResult.Result;
-                    return eventInfoList;
+                    return httpResult.Result;
                 }
                 else
                 {
@@ -112,7 +110,7 @@ namespace SelveDex
                     return null;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -121,7 +119,7 @@ namespace SelveDex
         }
 
         /// <summary>
-        /// 根据活动ID获取活动嘉宾列表
+        /// 根据活动ID获取当前用户的嘉宾信息
         /// </summary>
         /// <param name="eventId"></param>
         public LiveGuest GetLiveGuest(uint eventId, string userId)
@@ -136,8 +134,7 @@ namespace SelveDex
 
                 if (httpResult.Errcode == 0)
                 {
-                    LiveGuest liveGuestList = httpResult.Result;
-                    return liveGuestList;
+                    return httpResult.Result;
                 }
                 else
                 {
@@ -145,7 +142,7 @@ namespace SelveDex
                     return null;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -165,8 +162,7 @@ namespace SelveDex
             // No try/catch here, unlike the other calls. Failures reach the caller as exceptions
             // with no message box shown, and the raw response body is returned as is, not parsed
             // into HttpResult.
-            string retString = httpClient.Post(SERVER_HOST + "/api/trtc/get_user_sig", "application/x-www-form-urlencoded", httpBody, 6000);
-            return retString;
+            return httpClient.Post(SERVER_HOST + "/api/trtc/get_user_sig", "application/x-www-form-urlencoded", httpBody, 6000);
         }
         /// <summary>
         /// 根据活动ID获取活动状态
@@ -184,8 +180,7 @@ namespace SelveDex
 
                 if (httpResult.Errcode == 0)
                 {
-                    string liveStatus = httpResult.Result;
-                    return liveStatus;
+                    return httpResult.Result;
                 }
                 else
                 {
@@ -193,7 +188,7 @@ namespace SelveDex
                     return null;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return null;
@@ -215,9 +210,9 @@ namespace SelveDex
                 // eventId=12&userId=u1&liveStatus=True.
                 var httpBody = "eventId=" + eventId + "&userId=" + userId + "&liveStatus=" + liveStatus;
 
-                string retString = httpClient.Post(SERVER_HOST + "/api/event/update_live_guest", "application/x-www-form-urlencoded", httpBody, 6000);
+                httpClient.Post(SERVER_HOST + "/api/event/update_live_guest", "application/x-www-form-urlencoded", httpBody, 6000);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // The exception is rethrown after the warning, so the caller sees the message box
@@ -239,9 +234,9 @@ namespace SelveDex
                 var httpClient = new HttpClient(null);
                 var httpBody = "eventId=" + eventId;
 
-                string retString = httpClient.Post(SERVER_HOST + "/api/event/start_live", "application/x-www-form-urlencoded", httpBody, 6000);
+                httpClient.Post(SERVER_HOST + "/api/event/start_live", "application/x-www-form-urlencoded", httpBody, 6000);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // As in UpdateLiveGuest, the warning is shown and then the exception is rethrown.
@@ -262,9 +257,9 @@ namespace SelveDex
                 var httpClient = new HttpClient(null);
                 var httpBody = "eventId=" + eventId;
 
-                string retString = httpClient.Post(SERVER_HOST + "/api/event/end_live", "application/x-www-form-urlencoded", httpBody, 6000);
+                httpClient.Post(SERVER_HOST + "/api/event/end_live", "application/x-www-form-urlencoded", httpBody, 6000);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 MessageBox.Show("网络连接异常，请稍后重试！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 // As in StartLive, the warning is shown and then the exception is rethrown. The

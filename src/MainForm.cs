@@ -52,9 +52,9 @@ namespace SelveDex
         public MainForm(EventsForm eventsForm)
         {
             InitializeComponent();
-            minimizeToolTip.SetToolTip((Control)minimizeButton, "最小化");
-            MaximizeToolTip.SetToolTip((Control)maximizeButton, "最大化");
-            closeToolTip.SetToolTip((Control)closeButton, "关闭");
+            minimizeToolTip.SetToolTip(minimizeButton, "最小化");
+            MaximizeToolTip.SetToolTip(maximizeButton, "最大化");
+            closeToolTip.SetToolTip(closeButton, "关闭");
             this.Disposed += OnDisposed;
 
             mCameraVideoHandle = localUserInfoControl.videoPanel.Handle;
@@ -110,14 +110,14 @@ namespace SelveDex
             if (WindowState == FormWindowState.Maximized)
             {
                 WindowState = FormWindowState.Normal;
-                MaximizeToolTip.SetToolTip((Control)maximizeButton, "最大化");
+                MaximizeToolTip.SetToolTip(maximizeButton, "最大化");
             }
             else
             {
                 FormBorderStyle = FormBorderStyle.None;
                 MaximumSize = new Size(Screen.PrimaryScreen.WorkingArea.Width, Screen.PrimaryScreen.WorkingArea.Height);
                 WindowState = FormWindowState.Maximized;
-                MaximizeToolTip.SetToolTip((Control)maximizeButton, "还原");
+                MaximizeToolTip.SetToolTip(maximizeButton, "还原");
             }
         }
 
@@ -279,7 +279,7 @@ namespace SelveDex
         public void EnterRoom()
         {
             TRTCParams trtcParams = new TRTCParams();
-            trtcParams.sdkAppId = 0;
+            trtcParams.sdkAppId = GenerateTestUserSig.SDKAPPID;
             trtcParams.roomId = mRoomId;
             trtcParams.userId = mUserId;
             trtcParams.userSig = GenerateTestUserSig.GetInstance().GenTestUserSig(mUserId);
@@ -534,17 +534,13 @@ namespace SelveDex
             }
             else
             {
-                int outputWidth, outputHeight;
-                int outputAppID, outputBizID;
-                outputWidth = 1280;
-                outputHeight = 720;
-                outputAppID = 0;
-                outputBizID = 0;
+                int outputWidth = 1280;
+                int outputHeight = 720;
 
                 TRTCTranscodingConfig mixConfig = new TRTCTranscodingConfig();
                 mixConfig.mode = TRTCTranscodingConfigMode.TRTCTranscodingConfigMode_Manual;
-                mixConfig.appId = (uint)outputAppID;
-                mixConfig.bizId = (uint)outputBizID;
+                mixConfig.appId = GenerateTestUserSig.APPID;
+                mixConfig.bizId = GenerateTestUserSig.BIZID;
                 mixConfig.videoWidth = (uint)outputWidth;
                 mixConfig.videoHeight = (uint)outputHeight;
                 mixConfig.videoBitrate = 800;
@@ -572,7 +568,7 @@ namespace SelveDex
                 if (bScreenMix)
                 {
                     mixConfig.mixUsersArraySize = 3;
-                    mixUsers = new TRTCMixUser[(int)mixConfig.mixUsersArraySize];
+                    mixUsers = new TRTCMixUser[mixConfig.mixUsersArraySize];
 
                     UserVideoMeta myVideoMeta = new UserVideoMeta();
                     myVideoMeta.userId = mUserId;
@@ -583,8 +579,8 @@ namespace SelveDex
                     RECT rect = new RECT();
                     rect.left = 0;
                     rect.top = 0;
-                    rect.right = (int)outputWidth;
-                    rect.bottom = (int)outputHeight;
+                    rect.right = outputWidth;
+                    rect.bottom = outputHeight;
                     mixUsers[0].rect = rect;
                     mixUsers[0].streamType = myVideoMeta.streamType;
                     mixUsers[0].zOrder = 1;
@@ -599,8 +595,8 @@ namespace SelveDex
                     rect = new RECT();
                     rect.left = 0;
                     rect.top = 0;
-                    rect.right = (int)outputWidth;
-                    rect.bottom = (int)outputHeight;
+                    rect.right = outputWidth;
+                    rect.bottom = outputHeight;
                     mixUsers[1].rect = rect;
                     mixUsers[1].streamType = bigVideoMeta.streamType;
                     mixUsers[1].zOrder = 2;
@@ -613,9 +609,9 @@ namespace SelveDex
                     mixUsers[2].userId = subVideoMeta.userId;
                     mixUsers[2].pureAudio = subVideoMeta.pureAudio;
                     rect = new RECT();
-                    rect.left = (int)outputWidth - 256;
+                    rect.left = outputWidth - 256;
                     rect.top = 0;
-                    rect.right = (int)outputWidth;
+                    rect.right = outputWidth;
                     rect.bottom = 144;
                     mixUsers[2].rect = rect;
                     mixUsers[2].streamType = subVideoMeta.streamType;
@@ -634,8 +630,8 @@ namespace SelveDex
                     if (isSelf)
                     {
                         mixConfig.mixUsersArraySize = (uint)userVideoMetas.Count;
-                        mixUsers = new TRTCMixUser[(int)mixConfig.mixUsersArraySize];
-                        for (int i = 0; i < (int)mixConfig.mixUsersArraySize; i++)
+                        mixUsers = new TRTCMixUser[mixConfig.mixUsersArraySize];
+                        for (int i = 0; i < mixConfig.mixUsersArraySize; i++)
                         {
                             mixUsers[i] = new TRTCMixUser();
                         }
@@ -650,8 +646,8 @@ namespace SelveDex
                                 RECT rect = new RECT();
                                 rect.left = 0;
                                 rect.top = 0;
-                                rect.right = (int)outputWidth;
-                                rect.bottom = (int)outputHeight;
+                                rect.right = outputWidth;
+                                rect.bottom = outputHeight;
                                 mixUsers[0].rect = rect;
                                 mixUsers[0].streamType = meta.streamType;
                                 mixUsers[0].zOrder = 1;
@@ -668,7 +664,7 @@ namespace SelveDex
 
                                 if (count == 2)//右上 
                                 {
-                                    originX = 1280 / 2;
+                                    originX = outputWidth / 2;
                                     originY = 180;
                                 }
                                 int rightRange = outputWidth / 2 + originX;
@@ -701,18 +697,18 @@ namespace SelveDex
                                 int originY = 0;
                                 if (count == 2)//右上 
                                 {
-                                    originX = 1280 / 2;
+                                    originX = outputWidth / 2;
                                     originY = 0;
                                 }
                                 if (count == 3)//左下
                                 {
                                     originX = 0;
-                                    originY = 720 / 2;
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 4)//右下
                                 {
-                                    originX = 1280 / 2;
-                                    originY = 720 / 2;
+                                    originX = outputWidth / 2;
+                                    originY = outputHeight / 2;
                                 }
                                 int rightRange = outputWidth / 2 + originX;
                                 int bottomRange = outputHeight / 2 + originY;
@@ -754,17 +750,17 @@ namespace SelveDex
                                 if (count == 4)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 5)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 6)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 int rightRange = 427 + originX;
                                 int bottomRange = outputHeight / 3 + originY;
@@ -806,32 +802,32 @@ namespace SelveDex
                                 if (count == 4)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 5)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 6)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 7)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 if (count == 8)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 if (count == 9)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 int rightRange = 427 + originX;
                                 int bottomRange = outputHeight / 3 + originY;
@@ -862,37 +858,37 @@ namespace SelveDex
                                 int originY = 90;
                                 if (count == 2)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 90;
                                 }
                                 if (count == 3)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 90;
                                 }
                                 if (count == 4)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 90;
                                 }
                                 if (count == 5)
                                 {
-                                    originX = (int)(0);
+                                    originX = 0;
                                     originY = 270;
                                 }
                                 if (count == 6)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 270;
                                 }
                                 if (count == 7)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 270;
                                 }
                                 if (count == 8)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 270;
                                 }
                                 if (count == 9)
@@ -902,17 +898,17 @@ namespace SelveDex
                                 }
                                 if (count == 10)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 450;
                                 }
                                 if (count == 11)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 450;
                                 }
                                 if (count == 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 450;
                                 }
                                 int rightRange = outputWidth / 4 + originX;
@@ -944,37 +940,37 @@ namespace SelveDex
                                 int originY = 90;
                                 if (count == 2)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 90;
                                 }
                                 if (count == 3)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 90;
                                 }
                                 if (count == 4)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 90;
                                 }
                                 if (count == 5)
                                 {
-                                    originX = (int)(0);
+                                    originX = 0;
                                     originY = 270;
                                 }
                                 if (count == 6)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 270;
                                 }
                                 if (count == 7)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 270;
                                 }
                                 if (count == 8)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 270;
                                 }
                                 if (count == 9)
@@ -984,25 +980,25 @@ namespace SelveDex
                                 }
                                 if (count == 10)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 450;
                                 }
                                 if (count == 11)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 450;
                                 }
                                 if (count == 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 450;
                                 }
                                 //四行：前三行上移，第四行在下
                                 originY -= 90;
                                 if (count > 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * (count - 13));
-                                    originY = (int)(outputHeight / 4 * 3);
+                                    originX = outputWidth / 4 * (count - 13);
+                                    originY = outputHeight / 4 * 3;
                                 }
                                 int rightRange = outputWidth / 4 + originX;
                                 int bottomRange = outputHeight / 4 + originY;
@@ -1028,9 +1024,9 @@ namespace SelveDex
                     else
                     {
                         mixConfig.mixUsersArraySize = (uint)userVideoMetas.Count;
-                        mixUsers = new TRTCMixUser[(int)mixConfig.mixUsersArraySize];
+                        mixUsers = new TRTCMixUser[mixConfig.mixUsersArraySize];
 
-                        for (int i = 0; i < (int)mixConfig.mixUsersArraySize; i++)
+                        for (int i = 0; i < mixConfig.mixUsersArraySize; i++)
                         {
                             mixUsers[i] = new TRTCMixUser();
                         }
@@ -1044,8 +1040,8 @@ namespace SelveDex
                         RECT rect = new RECT();
                         rect.left = 0;
                         rect.top = 0;
-                        rect.right = (int)outputWidth;
-                        rect.bottom = (int)outputHeight;
+                        rect.right = outputWidth;
+                        rect.bottom = outputHeight;
                         mixUsers[0].rect = rect;
                         mixUsers[0].streamType = myVideoMeta.streamType;
                         mixUsers[0].zOrder = 1;
@@ -1069,8 +1065,8 @@ namespace SelveDex
                                 RECT otherRect = new RECT();
                                 otherRect.left = 0;
                                 otherRect.top = 0;
-                                otherRect.right = (int)outputWidth;
-                                otherRect.bottom = (int)outputHeight;
+                                otherRect.right = outputWidth;
+                                otherRect.bottom = outputHeight;
                                 mixUsers[1].rect = otherRect;
                                 mixUsers[1].streamType = meta.streamType;
                                 mixUsers[1].zOrder = 1;
@@ -1088,7 +1084,7 @@ namespace SelveDex
 
                                 if (count == 2)//右上 
                                 {
-                                    originX = 1280 / 2;
+                                    originX = outputWidth / 2;
                                     originY = 180;
                                 }
                                 int rightRange = outputWidth / 2 + originX;
@@ -1121,18 +1117,18 @@ namespace SelveDex
                                 int originY = 0;
                                 if (count == 2)//右上 
                                 {
-                                    originX = 1280 / 2;
+                                    originX = outputWidth / 2;
                                     originY = 0;
                                 }
                                 if (count == 3)//左下
                                 {
                                     originX = 0;
-                                    originY = 720 / 2;
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 4)//右下
                                 {
-                                    originX = 1280 / 2;
-                                    originY = 720 / 2;
+                                    originX = outputWidth / 2;
+                                    originY = outputHeight / 2;
                                 }
                                 int rightRange = outputWidth / 2 + originX;
                                 int bottomRange = outputHeight / 2 + originY;
@@ -1174,17 +1170,17 @@ namespace SelveDex
                                 if (count == 4)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 5)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 if (count == 6)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 2);
+                                    originY = outputHeight / 2;
                                 }
                                 int rightRange = 427 + originX;
                                 int bottomRange = outputHeight / 3 + originY;
@@ -1226,32 +1222,32 @@ namespace SelveDex
                                 if (count == 4)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 5)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 6)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 3);
+                                    originY = outputHeight / 3;
                                 }
                                 if (count == 7)
                                 {
                                     originX = 0;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 if (count == 8)
                                 {
                                     originX = 427;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 if (count == 9)
                                 {
                                     originX = 854;
-                                    originY = (int)(outputHeight / 3 * 2);
+                                    originY = outputHeight / 3 * 2;
                                 }
                                 int rightRange = 427 + originX;
                                 int bottomRange = outputHeight / 3 + originY;
@@ -1282,37 +1278,37 @@ namespace SelveDex
                                 int originY = 90;
                                 if (count == 2)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 90;
                                 }
                                 if (count == 3)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 90;
                                 }
                                 if (count == 4)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 90;
                                 }
                                 if (count == 5)
                                 {
-                                    originX = (int)(0);
+                                    originX = 0;
                                     originY = 270;
                                 }
                                 if (count == 6)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 270;
                                 }
                                 if (count == 7)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 270;
                                 }
                                 if (count == 8)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 270;
                                 }
                                 if (count == 9)
@@ -1322,17 +1318,17 @@ namespace SelveDex
                                 }
                                 if (count == 10)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 450;
                                 }
                                 if (count == 11)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 450;
                                 }
                                 if (count == 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 450;
                                 }
                                 int rightRange = outputWidth / 4 + originX;
@@ -1364,37 +1360,37 @@ namespace SelveDex
                                 int originY = 90;
                                 if (count == 2)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 90;
                                 }
                                 if (count == 3)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 90;
                                 }
                                 if (count == 4)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 90;
                                 }
                                 if (count == 5)
                                 {
-                                    originX = (int)(0);
+                                    originX = 0;
                                     originY = 270;
                                 }
                                 if (count == 6)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 270;
                                 }
                                 if (count == 7)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 270;
                                 }
                                 if (count == 8)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 270;
                                 }
                                 if (count == 9)
@@ -1404,25 +1400,25 @@ namespace SelveDex
                                 }
                                 if (count == 10)
                                 {
-                                    originX = (int)(outputWidth / 4);
+                                    originX = outputWidth / 4;
                                     originY = 450;
                                 }
                                 if (count == 11)
                                 {
-                                    originX = (int)(outputWidth / 4 * 2);
+                                    originX = outputWidth / 4 * 2;
                                     originY = 450;
                                 }
                                 if (count == 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * 3);
+                                    originX = outputWidth / 4 * 3;
                                     originY = 450;
                                 }
                                 //四行：前三行上移，第四行在下
                                 originY -= 90;
                                 if (count > 12)
                                 {
-                                    originX = (int)(outputWidth / 4 * (count - 13));
-                                    originY = (int)(outputHeight / 4 * 3);
+                                    originX = outputWidth / 4 * (count - 13);
+                                    originY = outputHeight / 4 * 3;
                                 }
                                 int rightRange = outputWidth / 4 + originX;
                                 int bottomRange = outputHeight / 4 + originY;

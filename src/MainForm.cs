@@ -183,8 +183,6 @@ namespace SelveDex
             membersFlowLayoutPanel.HorizontalScroll.Maximum = 0;    //关键语句四，不换行时把水平滚动条给禁了
             membersFlowLayoutPanel.AutoScroll = true;   //关键语句五，在禁了水平滚动条后把自动滚动条打开
 
-            uint roomId = DataManager.GetInstance().roomId;
-            String userId = DataManager.GetInstance().userId;
             LiveGuest info = DataManager.GetInstance().liveGuest;
             mLocalUser = new MemberInfo
             {
@@ -221,7 +219,7 @@ namespace SelveDex
             }
 
             EnterRoom();
-            webBrowser.Url = new Uri("https://live.example/live/chat?eventId=" + roomId + "&userId=" + userId);
+            webBrowser.Url = new Uri("https://live.example/live/chat?eventId=" + mRoomId + "&userId=" + mUserId);
 
             //用户配置
             TRTCVideoEncParam encParam = DataManager.GetInstance().videoEncParams;
@@ -297,7 +295,7 @@ namespace SelveDex
             Close();
         }
 
-        private void ExChangeVideoView(Control control)
+        private void ExchangeVideoView(Control control)
         {
             if (mCurMaxVideoPanel == null)
             {
@@ -361,7 +359,7 @@ namespace SelveDex
                 mTRTCCloud.setBeautyStyle(DataManager.GetInstance().beautyStyle, DataManager.GetInstance().beauty, DataManager.GetInstance().white, DataManager.GetInstance().ruddiness);
         }
 
-        private IntPtr GetHandleAndSetUserId(string userId, bool isOpenSubStream)
+        private IntPtr GetVideoPanelHandle(string userId, bool isOpenSubStream)
         {
             UserInfoControl control = (UserInfoControl)membersFlowLayoutPanel.Controls.Find(userId, false)[0];
             return control.videoPanel.Handle;
@@ -550,17 +548,13 @@ namespace SelveDex
                 mixConfig.audioBitrate = 64;
                 mixConfig.audioChannels = 1;
 
-                String userID = "";
-                int srcWith = 0;
-                int srcHeight = 0;
+                String shareUserId = "";
                 bool bScreenMix = false;
                 foreach (UserVideoMeta meta in userVideoMetas)
                 {
                     if (meta.streamType.Equals(TRTCVideoStreamType.TRTCVideoStreamTypeSub))
                     {
-                        userID = meta.userId;
-                        srcHeight = meta.height;
-                        srcWith = meta.width;
+                        shareUserId = meta.userId;
                         bScreenMix = true;
                     }
                 }
@@ -570,11 +564,9 @@ namespace SelveDex
                     mixConfig.mixUsersArraySize = 3;
                     mixUsers = new TRTCMixUser[mixConfig.mixUsersArraySize];
 
-                    UserVideoMeta myVideoMeta = new UserVideoMeta();
-                    myVideoMeta.userId = mUserId;
                     mixUsers[0] = new TRTCMixUser();
                     mixUsers[0].roomId = null;
-                    mixUsers[0].userId = myVideoMeta.userId;
+                    mixUsers[0].userId = mUserId;
                     mixUsers[0].pureAudio = true;
                     RECT rect = new RECT();
                     rect.left = 0;
@@ -582,52 +574,46 @@ namespace SelveDex
                     rect.right = outputWidth;
                     rect.bottom = outputHeight;
                     mixUsers[0].rect = rect;
-                    mixUsers[0].streamType = myVideoMeta.streamType;
+                    mixUsers[0].streamType = TRTCVideoStreamType.TRTCVideoStreamTypeBig;
                     mixUsers[0].zOrder = 1;
 
-                    UserVideoMeta bigVideoMeta = new UserVideoMeta();
-                    bigVideoMeta.userId = userID;
-                    bigVideoMeta.streamType = TRTCVideoStreamType.TRTCVideoStreamTypeSub;
                     mixUsers[1] = new TRTCMixUser();
                     mixUsers[1].roomId = null;
-                    mixUsers[1].userId = bigVideoMeta.userId;
-                    mixUsers[1].pureAudio = bigVideoMeta.pureAudio;
+                    mixUsers[1].userId = shareUserId;
+                    mixUsers[1].pureAudio = false;
                     rect = new RECT();
                     rect.left = 0;
                     rect.top = 0;
                     rect.right = outputWidth;
                     rect.bottom = outputHeight;
                     mixUsers[1].rect = rect;
-                    mixUsers[1].streamType = bigVideoMeta.streamType;
+                    mixUsers[1].streamType = TRTCVideoStreamType.TRTCVideoStreamTypeSub;
                     mixUsers[1].zOrder = 2;
 
-                    UserVideoMeta subVideoMeta = new UserVideoMeta();
-                    subVideoMeta.userId = userID;
-                    subVideoMeta.streamType = TRTCVideoStreamType.TRTCVideoStreamTypeBig;
                     mixUsers[2] = new TRTCMixUser();
                     mixUsers[2].roomId = null;
-                    mixUsers[2].userId = subVideoMeta.userId;
-                    mixUsers[2].pureAudio = subVideoMeta.pureAudio;
+                    mixUsers[2].userId = shareUserId;
+                    mixUsers[2].pureAudio = false;
                     rect = new RECT();
                     rect.left = outputWidth - 256;
                     rect.top = 0;
                     rect.right = outputWidth;
                     rect.bottom = 144;
                     mixUsers[2].rect = rect;
-                    mixUsers[2].streamType = subVideoMeta.streamType;
+                    mixUsers[2].streamType = TRTCVideoStreamType.TRTCVideoStreamTypeBig;
                     mixUsers[2].zOrder = 3;
                 }
                 else
                 {
-                    bool isSelf = true;
+                    bool isSelfMix = true;
                     foreach (UserVideoMeta meta in userVideoMetas)
                     {
                         if (meta.userId.Equals(mLocalUser.userId))
                         {
-                            isSelf = meta.mix;
+                            isSelfMix = meta.mix;
                         }
                     }
-                    if (isSelf)
+                    if (isSelfMix)
                     {
                         mixConfig.mixUsersArraySize = (uint)userVideoMetas.Count;
                         mixUsers = new TRTCMixUser[mixConfig.mixUsersArraySize];
@@ -1031,11 +1017,9 @@ namespace SelveDex
                             mixUsers[i] = new TRTCMixUser();
                         }
 
-                        UserVideoMeta myVideoMeta = new UserVideoMeta();
-                        myVideoMeta.userId = mUserId;
                         mixUsers[0] = new TRTCMixUser();
                         mixUsers[0].roomId = null;
-                        mixUsers[0].userId = myVideoMeta.userId;
+                        mixUsers[0].userId = mUserId;
                         mixUsers[0].pureAudio = true;
                         RECT rect = new RECT();
                         rect.left = 0;
@@ -1043,7 +1027,7 @@ namespace SelveDex
                         rect.right = outputWidth;
                         rect.bottom = outputHeight;
                         mixUsers[0].rect = rect;
-                        mixUsers[0].streamType = myVideoMeta.streamType;
+                        mixUsers[0].streamType = TRTCVideoStreamType.TRTCVideoStreamTypeBig;
                         mixUsers[0].zOrder = 1;
 
                         List<UserVideoMeta> otherVideoMetas = new List<UserVideoMeta>();
@@ -1614,7 +1598,7 @@ namespace SelveDex
         {
             Control panel = (Control)sender;
 
-            ExChangeVideoView(panel);
+            ExchangeVideoView(panel);
         }
 
         #region TRTCCloudCallback
@@ -1698,17 +1682,9 @@ namespace SelveDex
             if (this.IsHandleCreated)
                 this.BeginInvoke(new Action(() =>
                 {
-                    bool temp = mMembers.Exists(user =>
+                    if (!mMembers.Exists(user => user.userId.Equals(userId)))
                     {
-                        if (user.userId.Equals(userId))
-                            return true;
-                        else
-                            return false;
-                    });
-                    if (!temp)
-                    {
-                        uint roomId = mRoomId;
-                        LiveGuest guest = NorbevoServices.GetInstance().GetLiveGuest(roomId,userId);
+                        LiveGuest guest = NorbevoServices.GetInstance().GetLiveGuest(mRoomId,userId);
                         UserInfoControl newRemoteUserControl = new UserInfoControl(userId,guest.Name)
                         {
                             Name = userId,
@@ -1764,18 +1740,11 @@ namespace SelveDex
             if (this.IsHandleCreated)
                 this.BeginInvoke(new Action(() =>
                 {
-                    bool temp = mMembers.Exists(user =>
-                    {
-                        if (user.userId.Equals(userId))
-                            return true;
-                        else
-                            return false;
-                    });
-                    if (!temp)
+                    if (!mMembers.Exists(user => user.userId.Equals(userId)))
                         return;
                     if (available)
                     {
-                        IntPtr handle = GetHandleAndSetUserId(userId);
+                        IntPtr handle = GetVideoPanelHandle(userId);
                         this.mTRTCCloud.setRemoteViewFillMode(userId, DataManager.GetInstance().videoFillMode);
                         this.mTRTCCloud.startRemoteView(userId, handle);
                     }
@@ -1791,7 +1760,7 @@ namespace SelveDex
                 }));
         }
 
-        private IntPtr GetHandleAndSetUserId(string userId)
+        private IntPtr GetVideoPanelHandle(string userId)
         {
             IntPtr handle = IntPtr.Zero;
             foreach (Control control in membersFlowLayoutPanel.Controls)
@@ -1814,7 +1783,7 @@ namespace SelveDex
                     if (available)
                     {
                         mTRTCCloud.stopRemoteView(userId);
-                        IntPtr handle = GetHandleAndSetUserId(userId);
+                        IntPtr handle = GetVideoPanelHandle(userId);
                         this.mTRTCCloud.setRemoteSubStreamViewFillMode(userId, DataManager.GetInstance().videoFillMode);
                         this.mTRTCCloud.startRemoteSubStreamView(userId, handle);
                         if (mLocalUser.userRole.Equals("主持人"))
@@ -1830,7 +1799,7 @@ namespace SelveDex
                         {
                             UpdateMixTranCodeInfo();
                         }
-                        IntPtr handle = GetHandleAndSetUserId(userId);
+                        IntPtr handle = GetVideoPanelHandle(userId);
                         this.mTRTCCloud.setRemoteViewFillMode(userId, DataManager.GetInstance().videoFillMode);
                         this.mTRTCCloud.startRemoteView(userId, handle);
                     }
@@ -1934,14 +1903,7 @@ namespace SelveDex
 
         private bool GetMemberStatus(string userId)
         {
-            bool temp = mMembers.Exists(user =>
-            {
-                if (user.userId.Equals(userId) && user.isMix)
-                    return true;
-                else
-                    return false;
-            });
-            return temp;
+            return mMembers.Exists(user => user.userId.Equals(userId) && user.isMix);
         }
 
         //首帧音频播放：收到来自该 userId 的第一帧音频数据包时会抛出，表示 SDK 已经听到了声音
@@ -1953,7 +1915,7 @@ namespace SelveDex
         //首帧本地音频数据已经被送出
         public void onSendFirstLocalAudioFrame()
         {
-            Log.I(string.Format("onSendFirstLocalAudioFrame"));
+            Log.I("onSendFirstLocalAudioFrame");
         }
 
         public void onUserEnter(string userId) { }
@@ -1974,7 +1936,6 @@ namespace SelveDex
                     {
                         int width = (int)localStat[i].width;
                         int height = (int)localStat[i].height;
-                        TRTCVideoStreamType streamType = localStat[i].streamType;
                         onFirstVideoFrame(mUserId, TRTCVideoStreamType.TRTCVideoStreamTypeSub, width, height);
                     }
                 }
@@ -1985,7 +1946,7 @@ namespace SelveDex
         // SDK网络状态通知回调
         public void onConnectionLost()
         {
-            Log.I(string.Format("onConnectionLost"));
+            Log.I("onConnectionLost");
             if (this.IsHandleCreated)
                 this.BeginInvoke(new Action(() =>
                 {
@@ -2004,7 +1965,7 @@ namespace SelveDex
 
         public void onTryToReconnect()
         {
-            Log.I(string.Format("onTryToReconnect"));
+            Log.I("onTryToReconnect");
             if (this.IsHandleCreated)
                 this.BeginInvoke(new Action(() =>
                 {
@@ -2023,7 +1984,7 @@ namespace SelveDex
 
         public void onConnectionRecovery()
         {
-            Log.I(string.Format("onConnectionRecovery"));
+            Log.I("onConnectionRecovery");
             if (this.IsHandleCreated)
                 this.BeginInvoke(new Action(() =>
                 {
@@ -2046,7 +2007,7 @@ namespace SelveDex
         // 摄像头准备完毕
         public void onCameraDidReady()
         {
-            Log.I(string.Format("onCameraDidReady"));
+            Log.I("onCameraDidReady");
             if (this.mTRTCCloud != null)
             mCurCameraDevice = this.mTRTCCloud.getCurrentCameraDevice().getDeviceName();
         }
@@ -2054,7 +2015,7 @@ namespace SelveDex
         //麦克风准备完毕
         public void onMicDidReady()
         {
-            Log.I(string.Format("onMicDidReady"));
+            Log.I("onMicDidReady");
             if (this.mTRTCCloud != null)
             mCurMicDevice = this.mTRTCCloud.getCurrentMicDevice().getDeviceName();
         }
@@ -2290,7 +2251,7 @@ namespace SelveDex
                             if (banMicId.Equals(mUserId))
                             {
                                 IsMicOn = false;
-                                micButton.Image = global::SelveDex.Properties.Resources.btn_mic_off;
+                                micButton.Image = Properties.Resources.btn_mic_off;
                                 mTRTCCloud.muteLocalAudio(true);
                             }
                             break;
@@ -2302,7 +2263,7 @@ namespace SelveDex
                             if (unBanMicId.Equals(mUserId))
                             {
                                 IsMicOn = true;
-                                micButton.Image = global::SelveDex.Properties.Resources.btn_mic_on;
+                                micButton.Image = Properties.Resources.btn_mic_on;
                                 mTRTCCloud.muteLocalAudio(false);
                             }
                             break;
@@ -2412,7 +2373,7 @@ namespace SelveDex
 
         public void onScreenCaptureStarted()
         {
-            Log.I(string.Format("onScreenCaptureStarted"));
+            Log.I("onScreenCaptureStarted");
             if (this.IsHandleCreated)
             {
                 this.Invoke(new Action(() =>
